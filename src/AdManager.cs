@@ -1,0 +1,4 @@
+public class AdManager
+{
+    public static int displayStatus = 1;
+}

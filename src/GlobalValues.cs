@@ -1,0 +1,5 @@
+public class GlobalValues
+{
+    public static bool music = true;
+    public static bool sound = true;
+}
